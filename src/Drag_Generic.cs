@@ -62,6 +62,7 @@ public class Drag_Generic : MonoBehaviour {
 		
 
 		GameManager.Instance.is_old_position = gameObject.transform.position;
+		GameObject.Find ("RotationManager").GetComponent<RotationManager> ().obj = this.gameObject;
 		// Restores the order of the last touched item before this one takes the top order, so only
 		// one item is ever raised.
 		if (GameObject.Find ("Main").GetComponent<RoomDesign> ().prevoiusgameobject != null) {

@@ -56,7 +56,7 @@ public class DressUp : MonoBehaviour
 		// BgS is destroyed before leaving, so a fresh one from the next scene does not play
 		// alongside it.
 		Destroy(GameObject.Find("BgS"));
-		LoadingScene.SceneNumber = 9;
+		LoadingScene.SceneNumber = 0;
 		Application.LoadLevel("LoadingScene");
 	}
 

@@ -613,7 +613,7 @@ public class NailPaint : MonoBehaviour
 	{
 		this.nail_textures[this.sel_finger].GetComponent<SpriteRenderer>().sprite = this.WhiteTextures[t - 1];
 		this.color_pallet.SetActive(true);
-		GameObject.Find("RotationManager").GetComponent<ARotationManager>().object_to_be_rotated = this.color_pallet;
+		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = this.color_pallet;
 	}
 
 	private void color_function(int n)
@@ -768,7 +768,7 @@ public class NailPaint : MonoBehaviour
 		gameObject.transform.parent = this.Hand.gameObject.transform;
 		this.stickers_lst.Add(gameObject);
 		// The newest piece becomes the one the rotation manager turns.
-		GameObject.Find("RotationManager").GetComponent<ARotationManager>().object_to_be_rotated = gameObject;
+		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = gameObject;
 	}
 
 	/// <summary>
@@ -851,7 +851,7 @@ public class NailPaint : MonoBehaviour
 		gameObject.transform.parent = this.Hand.gameObject.transform;
 		// Gems and bows go into the same list as stickers.
 		this.stickers_lst.Add(gameObject);
-		GameObject.Find("RotationManager").GetComponent<ARotationManager>().object_to_be_rotated = gameObject;
+		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = gameObject;
 	}
 
 	public void bow_but_fun(int n)
@@ -875,7 +875,7 @@ public class NailPaint : MonoBehaviour
 		gameObject.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -5f);
 		gameObject.transform.parent = this.Hand.gameObject.transform;
 		this.stickers_lst.Add(gameObject);
-		GameObject.Find("RotationManager").GetComponent<ARotationManager>().object_to_be_rotated = gameObject;
+		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = gameObject;
 	}
 
 	/// <summary>

@@ -53,6 +53,11 @@ public class RotationManager : MonoBehaviour
 
     void Update()
     {
+        if (object_to_be_rotated != null)
+        {
+            RotateThis();
+            CountRotations();
+        }
         // Holding a rotate button grows its own angle at RotateSpeed (8) degrees per second and
         // shrinks the opposite one by the same amount. Because rotate_360_down sets RotateRight to
         // -RotateLeft, both stay mirror images and the two buttons continue from the same
@@ -199,10 +204,12 @@ public class RotationManager : MonoBehaviour
         glPrFltQuarterRotation =
             glPrFltQuarterRotation + Mathf.Abs(glPrFltDeltaRotation);
 
-        // Counts total turning in quarter turns of 90 degrees and keeps only the remainder.
+        // Counts total turning in quarter turns of 90 degrees, keeps only the remainder and plays
+        // the spin sound at each quarter turn.
         if (glPrFltQuarterRotation >= 90)
         {
             glPrFltQuarterRotation = glPrFltQuarterRotation - 90;
+            GetComponent<AudioSource>().PlayOneShot(glPlSpinSound);
         }
     }
 
