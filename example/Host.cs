@@ -71,8 +71,7 @@ public static class Host
     static GameObject Find(string name)
     {
         GameObject found = Player.All(name).Where(g => g.name == name).OrderBy(g => g.activeInHierarchy ? 0 : 1).FirstOrDefault();
-        if (found == null) Player.log("no object " + name);
-        return found;
+        return found ?? throw new ArgumentException("no object " + name);
     }
 
     // Pointer down at the first point, moved to the second over five frames, released.

@@ -41,6 +41,7 @@ public static class Scenes
         GameObject go = new GameObject(name) { tag = tag };
         if (parent != null) go.transform.parent = parent.transform;
         go.transform.localPosition = new Vector3(x, y, 0);
+        go.transform.localScale = new Vector3(1, 1, 1);
         go.SetActive(active);
         return go;
     }
