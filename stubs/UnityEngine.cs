@@ -104,13 +104,14 @@ namespace UnityEngine
 
         public static GameObject[] FindGameObjectsWithTag(string tag) => Player.objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 
-        // Reaches private methods too; a method that returns IEnumerator runs as a coroutine.
+        // Reaches the enabled behaviours' private methods too; a method that returns IEnumerator runs
+        // as a coroutine.
         public void SendMessage(string methodName, object value = null)
         {
             if (!activeInHierarchy) return;
             bool received = false;
             foreach (MonoBehaviour b in Behaviours)
-                received |= Player.Call(b, methodName, value == null ? new object[0] : new[] { value });
+                if (b.enabled) received |= Player.Call(b, methodName, value == null ? new object[0] : new[] { value });
             if (!received) Debug.Log("SendMessage " + methodName + " has no receiver!");
         }
     }
@@ -469,7 +470,7 @@ namespace UnityEngine
             Resources.prefabs[prefab.name] = prefab;
         }
 
-        public static void LoadScene(object scene) { pending = scene; Frame(); }
+        public static void LoadScene(object scene) { pending = scene; Load(); }
 
         // The scene's objects with this name or tag, active or not.
         public static GameObject[] All(string nameOrTag) => objects.Where(g => g.name == nameOrTag || g.tag == nameOrTag).ToArray();
