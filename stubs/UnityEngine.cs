@@ -449,6 +449,7 @@ namespace UnityEngine
         public static bool quit;
         public static string scene;
         static GameObject pressed;
+        static int frames;
 
         class Routine
         {
@@ -458,8 +459,6 @@ namespace UnityEngine
             public bool endOfFrame;
             public int frame;
         }
-
-        static int frames;
 
         public static void AddScene(string name, Action build) { scenes.Add((name, build)); }
 
