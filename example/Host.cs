@@ -46,7 +46,7 @@ public static class Host
                 default: Player.log("unknown command: " + w[0]); return;
             }
         }
-        catch (Exception e) when (e is NullReferenceException || e is FormatException || e is ArgumentException || e is ArgumentOutOfRangeException)
+        catch (Exception e) when (e is NullReferenceException || e is FormatException || e is ArgumentException)
         {
             Player.log("cannot do: " + line + " (" + e.Message + ")");
         }
@@ -91,12 +91,12 @@ public static class Host
     {
         Transform t = g.transform;
         SpriteRenderer r = g.GetComponent<SpriteRenderer>();
-        Sprite sprite = r != null ? r.sprite : g.GetComponent<UnityEngine.UI.Image>()?.sprite;
+        UnityEngine.UI.Image image = g.GetComponent<UnityEngine.UI.Image>();
+        Sprite sprite = r != null ? r.sprite : image?.sprite;
         string text = g.name + ": " + (g.activeInHierarchy ? "active" : "inactive") + ", position " + t.position + ", scale " + t.localScale
             + FormattableString.Invariant($", z rotation {t.eulerAngles.z:F1}");
         if (sprite != null) text += ", sprite " + sprite.name + " " + sprite.rect.width + "x" + sprite.rect.height;
         if (r != null) text += ", colour " + r.color + ", order " + r.sortingOrder;
-        UnityEngine.UI.Image image = g.GetComponent<UnityEngine.UI.Image>();
         if (image != null) text += ", colour " + image.color + FormattableString.Invariant($", fill {image.fillAmount:F2}");
         IEnumerable<string> on = g.GetComponents<Component>().Where(c => !(c is Transform) && (c is Behaviour b ? b.enabled : c is Collider k ? k.enabled : !(c is Renderer x) || x.enabled))
             .Select(c => c.GetType().Name);

@@ -48,10 +48,9 @@ public class iTween : MonoBehaviour
         t.local = args["islocal"] is bool b && b;
         t.loop = args["looptype"] is LoopType l ? l : LoopType.none;
         t.from = t.Value;
-        Vector3 v = t.from;
+        Vector3 v = kind == 'b' ? new Vector3(0, 0, 0) : t.from;
         float turn = kind == 'b' ? 360f : 1f;
         float Get(string key, float was) => args.ContainsKey(key) ? Convert.ToSingle(args[key]) : was;
-        if (kind == 'b') v = new Vector3(0, 0, 0);
         t.to = new Vector3(Get("x", v.x) * turn, Get("y", v.y) * turn, Get("z", v.z) * turn);
         if (kind == 'b') t.to = t.from + t.to;
         if (kind == 'r') t.to = new Vector3(t.to.x, t.to.y, t.from.z + Mathf.DeltaAngle(t.from.z, t.to.z));
