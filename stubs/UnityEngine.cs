@@ -407,7 +407,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        static string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DollHouse");
+        static string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "DollHouse");
 
         public static string persistentDataPath
         {
