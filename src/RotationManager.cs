@@ -58,19 +58,21 @@ public class RotationManager : MonoBehaviour
             RotateThis();
             CountRotations();
         }
-        // Holding a rotate button grows its own angle at RotateSpeed (8) degrees per second and
-        // shrinks the opposite one by the same amount. Because rotate_360_down sets RotateRight to
-        // -RotateLeft, both stay mirror images and the two buttons continue from the same
-        // orientation.
+        // Holding a rotate button grows its own angle at RotateSpeed (8) degrees per second, turns
+        // the item to it and shrinks the opposite one by the same amount. Because rotate_360_down
+        // sets RotateRight to -RotateLeft, both stay mirror images and the two buttons continue from
+        // the same orientation.
         if (isRotateRight == true)
         {
             RotateRight += Time.deltaTime * RotateSpeed;
             RotateLeft -=Time.deltaTime * RotateSpeed;
+            if (obj != null) obj.transform.rotation = Quaternion.Euler(0, 0, -RotateRight);
         }
         if (isRotateLeft == true)
         {
             RotateLeft += Time.deltaTime * RotateSpeed;
             RotateRight -= Time.deltaTime * RotateSpeed;
+            if (obj != null) obj.transform.rotation = Quaternion.Euler(0, 0, RotateLeft);
         }
     }
 

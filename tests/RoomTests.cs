@@ -100,8 +100,10 @@ public class RoomTests : Play
         Assert.Equal(new Vector3(0, 0.2f, 0).ToString(), item.position.ToString());
         Assert.Equal(new Vector3(1.1f, 1, 1).ToString(), item.localScale.ToString());
         Assert.Equal(90f, item.eulerAngles.z, 3);
-        Do("send RotationManager rotate_left", "wait 1", "send RotationManager rotate_leftUp", "send RotationManager rotate_left", "send RotationManager MoveDown");
+        Do("send RotationManager rotate_left", "wait 1");
         Assert.Equal(90 + 8 * 1.02f, item.eulerAngles.z, 1);
+        Do("send RotationManager rotate_leftUp", "send RotationManager rotate_left", "send RotationManager MoveDown");
+        Assert.Equal(90 + 8 * 1.06f, item.eulerAngles.z, 1);
         Assert.Equal(0, item.position.y, 3);
         Do("send RotationManager SceleIncrease", "send RotationManager SceleDown", "send RotationManager Compress");
         Assert.Equal(new Vector3(1, 1, 1).ToString(), item.localScale.ToString());
