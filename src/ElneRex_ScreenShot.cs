@@ -22,6 +22,7 @@ public class ElneRex_ScreenShot : MonoBehaviour {
     //**************************************
     private string[] files;//gallery
     private int whichScreenShotIsShown = 0;//gallery
+    private Sprite shownSprite;//gallery, destroyed with its texture when the next picture replaces it
     void Start()
     {
     }
@@ -53,6 +54,12 @@ public class ElneRex_ScreenShot : MonoBehaviour {
         // Returns null if the file is gone, which makes Sprite.Create fail below.
         Sprite ssSprite = Sprite.Create(ssTexture, new Rect(0, 0, ssTexture.width, ssTexture.height), new Vector2(0.5f, 0.5f));
         pic_panel.GetComponent<Image>().sprite = ssSprite;//the GameObject that has the UI Image Component
+        if (shownSprite != null)
+        {
+            Destroy(shownSprite.texture);
+            Destroy(shownSprite);
+        }
+        shownSprite = ssSprite;
     }
     Texture2D GetScreenshotImage(string filePath)//gallery
     {
@@ -153,9 +160,8 @@ public class ElneRex_ScreenShot : MonoBehaviour {
         Gallery_Canvas.SetActive(false);
         menu.SetActive(true);
 		panel.SetActive(false);
-		// Leaving the gallery hides UI_Elements, the opposite of what CaptureIt restores.
 		foreach (GameObject g in UI_Elements) {
-			g.SetActive(false);
+			g.SetActive(true);
 		}
     }
 }

@@ -602,7 +602,7 @@ namespace UnityEngine
             if (o == null) return;
             o.destroyed = true;
             if (o is Component c) { c.gameObject.components.Remove(c); return; }
-            GameObject g = (GameObject)o;
+            if (!(o is GameObject g)) return;
             objects.Remove(g);
             g.transform.Attach(null);
             foreach (Transform child in g.transform.children.ToList()) Kill(child.gameObject);

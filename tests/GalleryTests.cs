@@ -28,14 +28,16 @@ public class GalleryTests : Play
         Assert.True(Active("Gallery_Canvas") && Active("panel"));
         Assert.False(Active("Canvas") || Active("menu"));
         float first = Shown;
+        Sprite seen = Get<Image>("pic_panel").sprite;
         Do("send ScreenShot NextPicture");
         Assert.Equal(1440 - first, Shown);
+        Assert.True(seen == null && seen.texture == null);
         Do("send ScreenShot NextPicture");
         Assert.Equal(first, Shown);
         Do("send ScreenShot PreviousPicture");
         Assert.Equal(1440 - first, Shown);
         Do("send ScreenShot Gallery_OUT");
-        Assert.True(Active("Canvas") && Active("menu") && Active("dustbin"));
+        Assert.True(Active("Canvas") && Active("menu") && Active("dustbin") && Active("arrows") && Active("tools"));
         Assert.False(Active("Gallery_Canvas") || Active("panel"));
     }
 
