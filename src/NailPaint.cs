@@ -58,13 +58,13 @@ public class NailPaint : MonoBehaviour
 		this.sel_finger = n - 1;
 		// All focus rings are hidden while zoomed in; Next_btn_func turns back on only those of
 		// fingers not yet visited.
-		foreach (GameObject obj in this.OutterFocuss)
+		foreach (GameObject outer in this.OutterFocuss)
 		{
-			obj.SetActive(false);
+			outer.SetActive(false);
 		}
-		foreach (GameObject obj2 in this.InnerFocuss)
+		foreach (GameObject inner in this.InnerFocuss)
 		{
-			obj2.SetActive(false);
+			inner.SetActive(false);
 		}
 		if (n == 1)
 		{
@@ -358,7 +358,6 @@ public class NailPaint : MonoBehaviour
 				1f
 			}));
 		}
-		yield break;
 	}
 
 	/// <summary>
@@ -474,7 +473,6 @@ public class NailPaint : MonoBehaviour
 		// The white texture step opens only after a finish panel has been shown.
 		GameObject.Find("NailGlitter").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("NailWhiteTexture").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -526,7 +524,6 @@ public class NailPaint : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("NailMatte").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("NailWhiteTexture").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator WhiteText_btn()
@@ -602,7 +599,6 @@ public class NailPaint : MonoBehaviour
 			0.1f
 		}));
 		GameObject.Find("NailPattern").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -690,7 +686,6 @@ public class NailPaint : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("NailWhiteTexture").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("NailSticker").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	private void NailPattern_func(int p)
@@ -749,7 +744,6 @@ public class NailPaint : MonoBehaviour
 			"time",
 			0.1f
 		}));
-		yield break;
 	}
 
 	/// <summary>
@@ -759,16 +753,16 @@ public class NailPaint : MonoBehaviour
 	public void stickers_but_fun(int n)
 	{
 		GameObject.Find("NailGems").GetComponent<tk2dButton>().enabled = true;
-		string text = "sticker_" + n;
+		string objectname = "sticker_" + n;
 		// The instantiate position is overwritten on the next line with this object's own x and y;
 		// z -5 keeps stickers in front of the nail.
-		GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load(text), this.nails[this.sel_finger].transform.position, Quaternion.identity) as GameObject;
-		gameObject.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -5f);
+		GameObject sticker = UnityEngine.Object.Instantiate(Resources.Load(objectname), this.nails[this.sel_finger].transform.position, Quaternion.identity) as GameObject;
+		sticker.transform.position = new Vector3(this.transform.position.x, this.transform.position.y, -5f);
 		// Parented to the hand so the sticker follows its zoom, scaling and tilt.
-		gameObject.transform.parent = this.Hand.gameObject.transform;
-		this.stickers_lst.Add(gameObject);
+		sticker.transform.parent = this.Hand.gameObject.transform;
+		this.stickers_lst.Add(sticker);
 		// The newest piece becomes the one the rotation manager turns.
-		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = gameObject;
+		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = sticker;
 	}
 
 	/// <summary>
@@ -805,7 +799,6 @@ public class NailPaint : MonoBehaviour
 			"time",
 			0.1f
 		}));
-		yield break;
 	}
 
 	private IEnumerator Bow_btn()
@@ -838,20 +831,19 @@ public class NailPaint : MonoBehaviour
 			"time",
 			0.1f
 		}));
-		yield break;
 	}
 
 	public void gems_but_fun(int n)
 	{
 		GameObject.Find("NailBow").GetComponent<tk2dButton>().enabled = true;
-		string text = "gem_" + n;
-		GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load(text), this.nails[this.sel_finger].transform.position, Quaternion.identity) as GameObject;
+		string objectname = "gem_" + n;
+		GameObject gem = UnityEngine.Object.Instantiate(Resources.Load(objectname), this.nails[this.sel_finger].transform.position, Quaternion.identity) as GameObject;
 		// Gems sit at z -8, in front of stickers and bows at -5.
-		gameObject.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -8f);
-		gameObject.transform.parent = this.Hand.gameObject.transform;
+		gem.transform.position = new Vector3(this.transform.position.x, this.transform.position.y, -8f);
+		gem.transform.parent = this.Hand.gameObject.transform;
 		// Gems and bows go into the same list as stickers.
-		this.stickers_lst.Add(gameObject);
-		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = gameObject;
+		this.stickers_lst.Add(gem);
+		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = gem;
 	}
 
 	public void bow_but_fun(int n)
@@ -870,12 +862,12 @@ public class NailPaint : MonoBehaviour
 			"time",
 			0.5f
 		}));
-		string text = "bow_" + n;
-		GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load(text), this.nails[this.sel_finger].transform.position, Quaternion.identity) as GameObject;
-		gameObject.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -5f);
-		gameObject.transform.parent = this.Hand.gameObject.transform;
-		this.stickers_lst.Add(gameObject);
-		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = gameObject;
+		string objectname = "bow_" + n;
+		GameObject bow = UnityEngine.Object.Instantiate(Resources.Load(objectname), this.nails[this.sel_finger].transform.position, Quaternion.identity) as GameObject;
+		bow.transform.position = new Vector3(this.transform.position.x, this.transform.position.y, -5f);
+		bow.transform.parent = this.Hand.gameObject.transform;
+		this.stickers_lst.Add(bow);
+		GameObject.Find("RotationManager").GetComponent<RotationManager>().object_to_be_rotated = bow;
 	}
 
 	/// <summary>
@@ -961,13 +953,13 @@ public class NailPaint : MonoBehaviour
 			"time",
 			0.5f
 		}));
-		foreach (GameObject gameObject in this.OutterFocuss)
+		foreach (GameObject outer in this.OutterFocuss)
 		{
-			gameObject.SetActive(true);
+			outer.SetActive(true);
 		}
-		foreach (GameObject gameObject2 in this.InnerFocuss)
+		foreach (GameObject inner in this.InnerFocuss)
 		{
-			gameObject2.SetActive(true);
+			inner.SetActive(true);
 		}
 		// Rings of fingers already visited stay off, which is what stops a finger being zoomed
 		// twice.
@@ -1019,20 +1011,20 @@ public class NailPaint : MonoBehaviour
 		GameObject.Find("NailRings").GetComponent<tk2dButton>().enabled = true;
 		// Stripping Items_Drag fixes every placed sticker, gem and bow in place once the player
 		// leaves the finger.
-		GameObject[] array3 = GameObject.FindGameObjectsWithTag("stickert");
-		foreach (GameObject gameObject3 in array3)
+		GameObject[] stickers = GameObject.FindGameObjectsWithTag("stickert");
+		foreach (GameObject sticker in stickers)
 		{
-			UnityEngine.Object.Destroy(gameObject3.GetComponent<Items_Drag>());
+			UnityEngine.Object.Destroy(sticker.GetComponent<Items_Drag>());
 		}
-		GameObject[] array4 = GameObject.FindGameObjectsWithTag("gems");
-		foreach (GameObject gameObject4 in array4)
+		GameObject[] gems = GameObject.FindGameObjectsWithTag("gems");
+		foreach (GameObject gem in gems)
 		{
-			UnityEngine.Object.Destroy(gameObject4.GetComponent<Items_Drag>());
+			UnityEngine.Object.Destroy(gem.GetComponent<Items_Drag>());
 		}
-		GameObject[] array5 = GameObject.FindGameObjectsWithTag("BOWS");
-		foreach (GameObject gameObject5 in array5)
+		GameObject[] bows = GameObject.FindGameObjectsWithTag("BOWS");
+		foreach (GameObject bow in bows)
 		{
-			UnityEngine.Object.Destroy(gameObject5.GetComponent<Items_Drag>());
+			UnityEngine.Object.Destroy(bow.GetComponent<Items_Drag>());
 		}
 		// Parks next_b off screen again, at x 2.1, after the earlier move to x 2.17 in this
 		// method.
