@@ -121,30 +121,30 @@ public class Bathroom : MonoBehaviour {
 		sub [n-1].SetActive (true);
 	}
 	public void bed_inst_function(int n){
-		string t4 = "bed_" + n;
+		string objectname = "bed_" + n;
 		// Loads "bed_" + n from Resources and spawns it at the camera's x so it appears in view; a
 		// missing name makes the cast throw.
-		GameObject tileInstance4 = (GameObject)Instantiate(Resources.Load(t4),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
-		tileInstance4.transform.parent = GameObject.Find ("main_2").transform;
+		GameObject clone_obj = (GameObject)Instantiate(Resources.Load(objectname),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
+		clone_obj.transform.parent = GameObject.Find ("main_2").transform;
 
 	}
 	public void Laundary_Func(int n){
-		string t4 = "la_" + n;
-		GameObject tileInstance4 = (GameObject)Instantiate(Resources.Load(t4),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
-		tileInstance4.transform.parent = GameObject.Find ("main_2").transform;
+		string objectname = "la_" + n;
+		GameObject clone_obj = (GameObject)Instantiate(Resources.Load(objectname),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
+		clone_obj.transform.parent = GameObject.Find ("main_2").transform;
 		
 	}
 	public void kitchen_inst_function(int n){
-		string t4 = "k_" + n;
-		GameObject tileInstance4 = (GameObject)Instantiate(Resources.Load(t4),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
-		tileInstance4.transform.parent = GameObject.Find ("main_2").transform;
+		string objectname = "k_" + n;
+		GameObject clone_obj = (GameObject)Instantiate(Resources.Load(objectname),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
+		clone_obj.transform.parent = GameObject.Find ("main_2").transform;
 		
 	}
 	public void washroom_function(int n){
 		GameObject.Find ("button").GetComponent<AudioSource> ().Play ();
-		string t4 = "w_" + n;
-		GameObject tileInstance4 = (GameObject)Instantiate(Resources.Load(t4),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
-		tileInstance4.transform.parent = GameObject.Find ("main_2").transform;
+		string objectname = "w_" + n;
+		GameObject clone_obj = (GameObject)Instantiate(Resources.Load(objectname),new Vector3(GameObject.Find("Main Camera").gameObject.transform.position.x, 0, 0), Quaternion.identity );
+		clone_obj.transform.parent = GameObject.Find ("main_2").transform;
 		
 	}
 	
