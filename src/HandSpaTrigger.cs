@@ -30,7 +30,7 @@ public class HandSpaTrigger : MonoBehaviour {
 	{
 		// Each touch takes 0.2 alpha off a nail; starting fully opaque, 5 touches bring it to 0
 		// (1.0 − 5 × 0.2), then its collider is switched off so it counts once.
-		if(this.gameObject.transform.gameObject.transform.name =="wet-cotton-bud" && other.gameObject.transform.gameObject.transform.tag == "oldnails")
+		if(this.gameObject.transform.name =="wet-cotton-bud" && other.gameObject.transform.tag == "oldnails")
 		{
 			GameObject.Find("soap_sound").GetComponent<AudioSource>().Play();
 			other.gameObject.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f, other.gameObject.GetComponent<SpriteRenderer>().color.a - 0.2f);
@@ -60,7 +60,7 @@ public class HandSpaTrigger : MonoBehaviour {
 				}
 			}
 		}
-		if(this.gameObject.transform.gameObject.transform.name =="ASoap1" && other.gameObject.transform.gameObject.transform.tag == "bubble_tag")
+		if(this.gameObject.transform.name =="ASoap1" && other.gameObject.transform.tag == "bubble_tag")
 		{
 			GameObject.Find("soap_sound").GetComponent<AudioSource>().Play();
 			other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -85,7 +85,7 @@ public class HandSpaTrigger : MonoBehaviour {
 				iTween.MoveTo(GameObject.Find("shower-rod"),iTween.Hash("x",-4.94f,"y",2.25f,"easetype",iTween.EaseType.easeInOutBounce,"islocal",true,"time",1f));
 			}
 		}
-		if(this.gameObject.transform.gameObject.transform.name =="showercol" && other.gameObject.transform.gameObject.transform.tag == "bubble_tag")
+		if(this.gameObject.transform.name =="showercol" && other.gameObject.transform.tag == "bubble_tag")
 		{
 			GameObject[] dr = GameObject.FindGameObjectsWithTag ("drop");
 			foreach (GameObject d in dr)
@@ -111,7 +111,7 @@ public class HandSpaTrigger : MonoBehaviour {
 				iTween.ScaleTo(GameObject.Find("dryerb"),iTween.Hash("x",0.8f,"y",0.8f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong,"time",1f));
 			}
 		}
-		if(this.gameObject.transform.gameObject.transform.name =="steamcol" && other.gameObject.transform.gameObject.transform.tag == "drop")
+		if(this.gameObject.transform.name =="steamcol" && other.gameObject.transform.tag == "drop")
 		{
 			// Each touch takes 0.4 alpha off a drop, so three touches clear a full drop (1.0 − 3 ×
 			// 0.4 is below 0), and 20 cleared drops end drying.
@@ -135,7 +135,7 @@ public class HandSpaTrigger : MonoBehaviour {
 				}
 			}
 		}
-		if(this.gameObject.transform.gameObject.transform.name =="nailcol" && other.gameObject.transform.gameObject.transform.tag == "nailt")
+		if(this.gameObject.transform.name =="nailcol" && other.gameObject.transform.tag == "nailt")
 		{
 			GameObject.Find("nail_cutter").GetComponent<AudioSource>().Play();
 			GameObject.Find("close-nail-cutter").GetComponent<Animator>().enabled = true;
