@@ -131,10 +131,9 @@ public class ElneRex_ScreenShot : MonoBehaviour {
         // other.
         string fileName = "Screenshot" + timeStamp + ".png";
 
-        string pathToSave = fileName;
         //Now let's start the screen capturing
 
-        ScreenCapture.CaptureScreenshot(pathToSave);
+        ScreenCapture.CaptureScreenshot(fileName);
         //Some platforms save the screen capture only after the capturing frame has ended, so the capture is started from a coroutine.
 
         //Let's wait until the frame is completed:
