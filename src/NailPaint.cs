@@ -32,7 +32,7 @@ public class NailPaint : MonoBehaviour
 				100f
 			}));
 		}
-		for (int j = 0; j < 5; j++)
+		for (int j = 0; j < this._OffFingerBtn.Length; j++)
 		{
 			this._OffFingerBtn[j] = false;
 		}
